@@ -7,7 +7,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-public class About_Us : System.Web.UI.Page
+public class Donor_Attach : System.Web.UI.Page
 {
     protected LinkButton LinkButton1;
     protected LinkButton LinkButton2;

@@ -6,7 +6,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
-public partial class About_Us : System.Web.UI.Page
+public partial class trust_reports : System.Web.UI.Page
 {
     /// <summary>
     /// Runs on every request, postbacks included, before the click handler, so the trust deed is
