@@ -68,12 +68,20 @@ public partial class add_downloads : System.Web.UI.Page
       
             try
             {
-                admin c1 = new admin(Server.MapPath("../App_Data"));
-                string c = "select max(sr_no) from reports";
-                DataSet ds = c1.getrecord(c, "downloads");
+                long srno;
+                try
+                {
+                    admin c1 = new admin(Server.MapPath("../App_Data"));
+                    string c = "select max(sr_no) from reports";
+                    DataSet ds = c1.getrecord(c, "downloads");
 
-                long srno = Convert.ToInt64(ds.Tables[0].Rows[0].ItemArray[0].ToString());
-                srno++;
+                    srno = Convert.ToInt64(ds.Tables[0].Rows[0].ItemArray[0].ToString());
+                    srno++;
+                }
+                catch
+                {
+                    srno = 1;
+                }
 
                 admin c3 = new admin(Server.MapPath("../App_Data"));
                 string sql3 = "insert into reports values(" + srno + ",'" + DropDownList1.SelectedItem.Value.ToString().Replace("'", "''") + "','" + TextBox1.Text.Replace("'", "''") + "',";

@@ -63,6 +63,8 @@ public partial class add_news : System.Web.UI.Page
             else
             {
                 MessageBox("File Type Not Supported.");
+                TextBox2.Text = "";
+                return;
             }
 
         }

@@ -82,7 +82,7 @@ namespace ASP {
 		Session.Add("sess1",idid);
 		name=TextBox1.Text;
 		Session.Add("sess",name);
-		Response.Redirect("add news.aspx");
+		Response.Redirect("Add news.aspx");
 		} 
 		catch { }
 
