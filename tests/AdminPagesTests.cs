@@ -28,7 +28,9 @@ public class AdminPagesTests
     [Fact]
     public void LoginLandsOnAddNewsOrShowsFailure()
     {
-        Assert.Contains("<h2>Add News</h2>", SignIn().Html);
+        var browser = SignIn();
+        Assert.Equal("/pages/Add%20news.aspx", browser.Url.AbsolutePath);
+        Assert.Contains("<h2>Add News</h2>", browser.Html);
         var html = SignIn("wrong").Html;
         Assert.Contains("Your login attempt was not successful", html);
         Assert.DoesNotContain("<h2>Add News</h2>", html);

@@ -13,11 +13,13 @@ public class SiteFixture : IDisposable
     {
         site = Process.Start(new ProcessStartInfo("bash", Path.Combine(Root, "start.sh")) { UseShellExecute = false });
         using var client = new HttpClient();
-        for (var until = DateTime.Now.AddMinutes(5); ; Thread.Sleep(1000))
+        for (var until = DateTime.Now.AddMinutes(5); DateTime.Now < until && !site.HasExited; Thread.Sleep(1000))
         {
             try { if (client.GetAsync(Url + "index.aspx").Result.IsSuccessStatusCode) return; }
-            catch (AggregateException) when (DateTime.Now < until && !site.HasExited) { }
+            catch (AggregateException) { }
         }
+        site.Kill(true);
+        throw new InvalidOperationException("start.sh did not bring the site up");
     }
 
     static string FindRoot()
@@ -39,6 +41,7 @@ public class Browser
 {
     readonly HttpClient client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() });
     public string Html { get; private set; }
+    public Uri Url { get; private set; }
 
     public string Get(string page) => Html = client.GetStringAsync(SiteFixture.Url + page).Result;
 
@@ -66,6 +69,7 @@ public class Browser
         foreach (var file in files)
             form.Add(new ByteArrayContent(file.data), Name(file.id), file.name);
         var response = client.PostAsync(SiteFixture.Url + page, form).Result;
+        Url = response.RequestMessage.RequestUri;
         return Html = response.Content.ReadAsStringAsync().Result;
     }
 
