@@ -1,4 +1,5 @@
 using System.Text;
+using static Browser;
 
 [Collection("site")]
 public class AdminPagesTests
@@ -14,8 +15,6 @@ public class AdminPagesTests
         browser.Post("login.aspx", fields: new() { ["UserName"] = "admin", ["Password"] = password, ["LoginButton"] = "Log In" });
         return browser;
     }
-
-    static string Alert(string message) => "window.alert('" + message + "')";
 
     [Theory]
     [InlineData("Add news.aspx")]

@@ -1,3 +1,5 @@
+using static Browser;
+
 [Collection("site")]
 public class FeedbackTests
 {
@@ -20,7 +22,7 @@ public class FeedbackTests
     {
         var html = Send(new() { ["TextBox1"] = "Asha", ["TextBox5"] = "9876543210", ["TextBox2"] = Fresh + "@example.org",
             ["DropDownList1"] = "Suggestion", ["TextBox3"] = "Library " + Fresh, ["TextBox4"] = "More books" }).Html;
-        Assert.Contains("window.alert('Thank You For Giving Us Your Valuable Time.We will get back you soon.')", html);
+        Assert.Contains(Alert("Thank You For Giving Us Your Valuable Time.We will get back you soon."), html);
         Assert.DoesNotContain("value=\"Asha\"", html);
         var mails = Mails(Fresh);
         Assert.Equal(2, mails.Length);
@@ -33,7 +35,7 @@ public class FeedbackTests
     public void EmptyBoxSendsNothing()
     {
         var html = Send(new() { ["TextBox1"] = "", ["TextBox2"] = "empty" + Fresh + "@example.org", ["TextBox3"] = "Hi", ["TextBox4"] = "Hi" }).Html;
-        Assert.Contains("window.alert('Please Insert values in All Fields.')", html);
+        Assert.Contains(Alert("Please Insert values in All Fields."), html);
         Assert.Empty(Mails("empty" + Fresh));
     }
 }

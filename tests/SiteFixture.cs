@@ -77,6 +77,9 @@ public class Browser
     public string Name(string id) =>
         Regex.Match(Html, "(?:name=\"|&#39;)((?:[\\w$]*\\$)?" + id + ")(?:\"|&#39;)").Groups[1].Value;
 
+    // The script that a page's MessageBox adds for an alert.
+    public static string Alert(string message) => "window.alert('" + message + "')";
+
     static string Attr(string tag, string name) =>
         Regex.Match(tag, " " + name + "=\"([^\"]*)\"") is { Success: true } m ? m.Groups[1].Value : null;
 }
