@@ -24,6 +24,34 @@ public class AdminPagesTests
     public void AdminPageSendsVisitorWithoutSessionHome(string page) =>
         Assert.Contains("Welcome to the College Trust", new Browser().Get(page));
 
+    // A page that a signed-in browser shows, posted back by a browser whose session is gone.
+    static Browser SessionGone(Browser browser) => new Browser { Html = browser.Html };
+
+    [Fact]
+    public void AdminPostbackWithoutSessionSavesNothing()
+    {
+        var browser = SignIn();
+        browser.Get("add reports.aspx");
+        SessionGone(browser).Post("add reports.aspx", "", new() { ["TextBox1"] = "Gone " + Fresh, ["Button1"] = "Add Report" }, ("FileUpload1", Fresh + "g.pdf", Pdf));
+        browser.Get("Add news.aspx");
+        browser.Post("Add news.aspx", "DropDownList1", new() { ["DropDownList1"] = "No" });
+        SessionGone(browser).Post("Add news.aspx", fields: new() { ["TextBox1"] = "Gone " + Fresh, ["Button1"] = "Add News" });
+        Assert.DoesNotContain("Gone " + Fresh, browser.Get("news.aspx"));
+
+        browser.Get("photo gall.aspx");
+        browser.Post("photo gall.aspx", "LinkButton2");
+        browser.Post("photo gall.aspx", "TextBox6", new() { ["TextBox6"] = "Gone " + Fresh });
+        SessionGone(browser).Post("photo gall.aspx", fields: new() { ["Button2"] = "Save Category" });
+        browser.Post("photo gall.aspx", "LinkButton3");
+        Assert.DoesNotContain("Gone " + Fresh, browser.Html);
+
+        browser.Get("change_password.aspx");
+        browser.Post("change_password.aspx", "TextBox1", new() { ["TextBox1"] = Password });
+        var gone = SessionGone(browser);
+        gone.Post("change_password.aspx", fields: new() { ["TextBox2"] = Password, ["TextBox3"] = Password, ["Button2"] = "Change Password" });
+        Assert.Contains("Welcome to the College Trust", gone.Html);
+    }
+
     [Fact]
     public void LoginLandsOnAddNewsOrShowsFailure()
     {
@@ -102,6 +130,7 @@ public class AdminPagesTests
         browser.Post("photo gall.aspx", fields: upload, files: photo);
         Assert.Contains(Alert("Successfully Saved."), browser.Html);
         Assert.True(File.Exists(Path.Combine(SiteFixture.Root, "gallery", Fresh + ".jpg")));
+        Assert.Contains("value=\"Cat " + Fresh + "\"", browser.Html);
         upload.Remove("DropDownList1");
         browser.Post("photo gall.aspx", fields: upload, files: photo);
         Assert.Contains(Alert("This Picture Is Already Uploaded."), browser.Html);

@@ -40,7 +40,7 @@ public class SiteCollection : ICollectionFixture<SiteFixture> { }
 public class Browser
 {
     readonly HttpClient client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() });
-    public string Html { get; private set; }
+    public string Html { get; set; }
     public Uri Url { get; private set; }
 
     public string Get(string page) => Html = client.GetStringAsync(SiteFixture.Url + page).Result;

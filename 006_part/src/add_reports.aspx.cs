@@ -25,7 +25,7 @@ public partial class add_downloads : System.Web.UI.Page
             TextBox3.Text = Session["sess"].ToString();
         }
         catch
-        { }
+        { TextBox3.Text = ""; }
         if (TextBox3.Text== "")
             {
                 Response.Redirect("index.aspx");

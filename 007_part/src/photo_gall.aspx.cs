@@ -17,7 +17,7 @@ public partial class Photo_Gall : System.Web.UI.Page
         {
             TextBox5.Text = Session["sess"].ToString();
         }
-        catch { }
+        catch { TextBox5.Text = ""; }
         if (TextBox5.Text == "")
         {
             Response.Redirect("index.aspx");
@@ -145,7 +145,7 @@ public partial class Photo_Gall : System.Web.UI.Page
                    MessageBox("Successfully Saved.");
                    TextBox2.Text = "";
                    TextBox7.Text = "";
-                   DropDownList1.SelectedItem.Value = "";
+                   DropDownList1.SelectedIndex = 0;
                }
                else
                {

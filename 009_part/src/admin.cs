@@ -31,9 +31,14 @@ public class admin
         }
         cm.CommandText = strsql;
         cm.Connection = cn;
-       
-        cm.ExecuteNonQuery();
-        cn.Close();
+        try
+        {
+            cm.ExecuteNonQuery();
+        }
+        finally
+        {
+            cn.Close();
+        }
     }
     public DataSet getrecord(string strsql,string strtable)
     {
@@ -45,10 +50,15 @@ public class admin
         cm.Connection = cn;
         ad = new OleDbDataAdapter();
         ad.SelectCommand = cm;
-        ad.SelectCommand.ExecuteNonQuery();
-       
-        ad.Fill(ds, strtable);
-        cn.Close();
+        try
+        {
+            ad.SelectCommand.ExecuteNonQuery();
+            ad.Fill(ds, strtable);
+        }
+        finally
+        {
+            cn.Close();
+        }
         return ds;
     }
 }

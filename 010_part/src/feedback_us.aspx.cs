@@ -78,7 +78,7 @@ public class feedback_us : System.Web.UI.Page
                 string stToEmail1 = TextBox2.Text;
                 
                 MailMessage mail = new MailMessage();
-                message1.IsBodyHtml = true;
+                mail.IsBodyHtml = true;
                 mail.From = new MailAddress(stFromEmail1);
                 mail.To.Add(stToEmail1);
                 mail.Subject = stSubject1;

@@ -25,7 +25,7 @@ public class Change_Password : System.Web.UI.Page, System.Web.SessionState.IRequ
             Label4.Text = Session["sess"].ToString();
         }
         catch
-        { }
+        { Label4.Text = ""; }
         if (Label4.Text == "")
         {
             Response.Redirect("index.aspx");
@@ -42,7 +42,7 @@ public class Change_Password : System.Web.UI.Page, System.Web.SessionState.IRequ
             admin obj = new admin(Server.MapPath("../App_Data"));
             String checkq = "select passworda from user_name where UserName='" + SqlQuote(Label4.Text) + "'  and passworda='" + SqlQuote(TextBox1.Text) + "' ";
             DataSet tempds2 = obj.getrecord(checkq, "faculty");
-            String tv = tempds2.Tables[0].Rows[0].ItemArray[0].ToString();
+            String tv = tempds2.Tables[0].Rows.Count > 0 ? tempds2.Tables[0].Rows[0].ItemArray[0].ToString() : "";
             if (tv == "")
             {
                 MessageBox("Wrong User Name Entered.");
