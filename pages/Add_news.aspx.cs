@@ -51,7 +51,7 @@ public partial class add_news : System.Web.UI.Page
 
             fpath = Server.MapPath("~/news");
             fpath = fpath + "\\" + fname;
-            TextBox2.Text = fname.ToString();
+            TextBox2.Text = fname;
             if (ext == "bmp" || ext == "jpg" || ext == "gif" || ext == "pdf" || ext == "txt" || ext == "doc" || ext == "JPG" || ext == "PDF")
             {
                 FileUpload1.PostedFile.SaveAs(fpath);

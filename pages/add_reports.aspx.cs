@@ -49,7 +49,7 @@ public partial class add_downloads : System.Web.UI.Page
             ext = (pos >= 0) ? fname.Substring(pos + 1) : "";
             fpath = Server.MapPath("~/reports");
             fpath = fpath + "\\" + fname;
-            TextBox2.Text = fname.ToString();
+            TextBox2.Text = fname;
             if (ext == "bmp" || ext == "jpg" || ext == "gif" || ext == "pdf" || ext == "txt" || ext == "doc" || ext == "JPG" || ext == "PDF")
             {
                 FileUpload1.PostedFile.SaveAs(fpath);            
@@ -84,7 +84,7 @@ public partial class add_downloads : System.Web.UI.Page
                 }
 
                 admin c3 = new admin(Server.MapPath("../App_Data"));
-                string sql3 = "insert into reports values(" + srno + ",'" + DropDownList1.SelectedItem.Value.ToString().Replace("'", "''") + "','" + TextBox1.Text.Replace("'", "''") + "',";
+                string sql3 = "insert into reports values(" + srno + ",'" + DropDownList1.SelectedItem.Value.Replace("'", "''") + "','" + TextBox1.Text.Replace("'", "''") + "',";
                 sql3 = sql3 + "'" + TextBox2.Text.Replace("'", "''") + "',";
 
                 sql3 = sql3 + "'" + System.DateTime.Today.Date.ToString("dd-MMM-yyyy") + "')";

@@ -44,10 +44,10 @@ public class feedback_us : System.Web.UI.Page
                 {
                 string stSMTPServer = "smtp.live.com";
                 string stFromEmail = "info@college.example";
-                string stSubject = "" + TextBox3.Text + " in " + DropDownList1.SelectedItem.Value.ToString() + " Category.";
+                string stSubject = "" + TextBox3.Text + " in " + DropDownList1.SelectedItem.Value + " Category.";
                 string stLoginPwd = "YOUR_SMTP_PASSWORD";
 
-                string message = "Name : " + Server.HtmlEncode(TextBox1.Text) + " Contact No : " + Server.HtmlEncode(TextBox5.Text) + " E-Mail Id :" + Server.HtmlEncode(TextBox2.Text) + " Category :" + Server.HtmlEncode(DropDownList1.SelectedItem.Value.ToString()) + "Feedback or Suggestion is : " + Server.HtmlEncode(TextBox4.Text);
+                string message = "Name : " + Server.HtmlEncode(TextBox1.Text) + " Contact No : " + Server.HtmlEncode(TextBox5.Text) + " E-Mail Id :" + Server.HtmlEncode(TextBox2.Text) + " Category :" + Server.HtmlEncode(DropDownList1.SelectedItem.Value) + "Feedback or Suggestion is : " + Server.HtmlEncode(TextBox4.Text);
 
                 string stToEmail = "info@college.example";
 

@@ -54,7 +54,7 @@ namespace ASP {
         /// </returns>
         protected global::System.Web.HttpApplication ApplicationInstance {
             get {
-                return ((global::System.Web.HttpApplication)(this.Context.ApplicationInstance));
+                return this.Context.ApplicationInstance;
             }
         }
         
@@ -68,7 +68,6 @@ namespace ASP {
 
 	protected void Login1_Authenticate(object sender, AuthenticateEventArgs e) {
 		
-		string name ;
 		string user = Login1.UserName;
 		string pass = Login1.Password;
 		try{
@@ -78,10 +77,8 @@ namespace ASP {
 		TextBox1.Text= ds.Tables[0].Rows[0].ItemArray[0].ToString();
 		string passid=ds.Tables[0].Rows[0].ItemArray[1].ToString();
 		Session.Timeout=90;
-		string idid =passid;
-		Session.Add("sess1",idid);
-		name=TextBox1.Text;
-		Session.Add("sess",name);
+		Session.Add("sess1",passid);
+		Session.Add("sess",TextBox1.Text);
 		Response.Redirect("Add news.aspx");
 		} 
 		catch { }

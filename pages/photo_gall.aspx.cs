@@ -105,7 +105,7 @@ public partial class Photo_Gall : System.Web.UI.Page
             ext = pos >= 0 ? fname.Substring(pos + 1) : "";
             fpath = Server.MapPath("~/gallery");
             fpath = fpath + "\\" + fname;
-            TextBox2.Text = fname.ToString();
+            TextBox2.Text = fname;
             if (ext == "bmp" || ext == "jpg" || ext == "gif" || ext == "JPG")
             {
                 FileUpload1.PostedFile.SaveAs(fpath);
@@ -140,7 +140,7 @@ public partial class Photo_Gall : System.Web.UI.Page
                if (TextBox2.Text != "")
                {
                    admin obj4 = new admin(Server.MapPath("../App_Data"));
-                   string query4 = "insert into gallery values(" + a.ToString() + ",'" + TextBox2.Text.Replace("'", "''") + "','" + DropDownList1.SelectedItem.Value.ToString().Replace("'", "''") + "','" + TextBox7.Text.Replace("'", "''") + "')";
+                   string query4 = "insert into gallery values(" + a.ToString() + ",'" + TextBox2.Text.Replace("'", "''") + "','" + DropDownList1.SelectedItem.Value.Replace("'", "''") + "','" + TextBox7.Text.Replace("'", "''") + "')";
                    obj4.savedata(query4);
                    MessageBox("Successfully Saved.");
                    TextBox2.Text = "";
