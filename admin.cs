@@ -12,7 +12,6 @@ public class admin
 	private OleDbCommand cm;
     private  OleDbDataAdapter ad;
     private DataSet ds;
-    private DataTable dt;
 	public admin(string fpath)
     {   
         fpath += "\\elnonex.mdb";

@@ -14,10 +14,8 @@ public partial class add_news : System.Web.UI.Page
 {
     string fpath = "";
     string fname = "";
-    string fname1 = "";
-    string fpath1 = "";
     int pos, a;
-    string ext, msg;
+    string ext;
     protected void Page_Load(object sender, EventArgs e)
     {
         try

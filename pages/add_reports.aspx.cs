@@ -13,11 +13,8 @@ public partial class add_downloads : System.Web.UI.Page
 {
     private string fpath = "";
     private string fname="";
-    private string fpath1 = "";
-    private string fname1 = "";
     private int pos;
     private string ext;
-    private string temp;
     protected void Page_Load(object sender, EventArgs e)
     {
         try

@@ -16,8 +16,6 @@ public class Change_Password : System.Web.UI.Page, System.Web.SessionState.IRequ
     protected Label Label3;
     protected TextBox TextBox3;
     protected Button Button2;
-    String tempfac;
-    String tempwh;
     protected void Page_Load(object sender, EventArgs e)
     {
         try
