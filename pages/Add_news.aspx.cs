@@ -14,7 +14,7 @@ public partial class add_news : System.Web.UI.Page
 {
     string fpath = "";
     string fname = "";
-    int pos, a;
+    int pos, srno;
     string ext;
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -71,19 +71,19 @@ public partial class add_news : System.Web.UI.Page
 
             try
             {
-                admin a1 = new admin(Server.MapPath("../App_Data"));
-                string a2 = "select max(Sr_No) from news";
-                DataSet ds2 = a1.getrecord(a2, "news");
-                a = Convert.ToInt32(ds2.Tables[0].Rows[0].ItemArray[0].ToString());
-                a++;
+                admin obj3 = new admin(Server.MapPath("../App_Data"));
+                string query3 = "select max(Sr_No) from news";
+                DataSet ds3 = obj3.getrecord(query3, "news");
+                srno = Convert.ToInt32(ds3.Tables[0].Rows[0].ItemArray[0].ToString());
+                srno++;
             }
             catch
             {
-                a = 1;
+                srno = 1;
             }
-            admin a3 = new admin(Server.MapPath("../App_Data"));
-            string qtr = "insert into news values('" + TextBox1.Text.Replace("'", "''") + "','" + TextBox2.Text.Replace("'", "''") + "'," + a + ")";
-            a3.savedata(qtr);
+            admin obj4 = new admin(Server.MapPath("../App_Data"));
+            string query4 = "insert into news values('" + TextBox1.Text.Replace("'", "''") + "','" + TextBox2.Text.Replace("'", "''") + "'," + srno + ")";
+            obj4.savedata(query4);
             Session.Add("msg", "Successfully News Added");
             TextBox1.Text = "";
             TextBox2.Text = "";

@@ -68,9 +68,9 @@ public partial class add_downloads : System.Web.UI.Page
                 long srno;
                 try
                 {
-                    admin c1 = new admin(Server.MapPath("../App_Data"));
-                    string c = "select max(sr_no) from reports";
-                    DataSet ds = c1.getrecord(c, "downloads");
+                    admin obj1 = new admin(Server.MapPath("../App_Data"));
+                    string sql1 = "select max(sr_no) from reports";
+                    DataSet ds = obj1.getrecord(sql1, "downloads");
 
                     srno = Convert.ToInt64(ds.Tables[0].Rows[0].ItemArray[0].ToString());
                     srno++;
@@ -80,12 +80,12 @@ public partial class add_downloads : System.Web.UI.Page
                     srno = 1;
                 }
 
-                admin c3 = new admin(Server.MapPath("../App_Data"));
+                admin obj3 = new admin(Server.MapPath("../App_Data"));
                 string sql3 = "insert into reports values(" + srno + ",'" + DropDownList1.SelectedItem.Value.Replace("'", "''") + "','" + TextBox1.Text.Replace("'", "''") + "',";
                 sql3 = sql3 + "'" + TextBox2.Text.Replace("'", "''") + "',";
 
                 sql3 = sql3 + "'" + System.DateTime.Today.Date.ToString("dd-MMM-yyyy") + "')";
-                c3.savedata(sql3);
+                obj3.savedata(sql3);
                 MessageBox("Successfully Download Added");
                 TextBox1.Text = "";
                 

@@ -74,8 +74,8 @@ public class Change_Password : System.Web.UI.Page, System.Web.SessionState.IRequ
             try
             {
                 admin obj = new admin(Server.MapPath("../App_Data"));
-                String checkq = "update user_name set passworda = '" + SqlQuote(TextBox2.Text) + "' where UserName= '" + SqlQuote(Label4.Text) + "'  ";
-                obj.savedata(checkq);
+                String updateq = "update user_name set passworda = '" + SqlQuote(TextBox2.Text) + "' where UserName= '" + SqlQuote(Label4.Text) + "'  ";
+                obj.savedata(updateq);
                 MessageBox("Password Is Successfully Changed.");
                 Label2.Visible = false;
                 Label3.Visible = false;

@@ -9,7 +9,7 @@ using System.Web.UI.HtmlControls;
 using System.IO;
 public partial class Photo_Gall : System.Web.UI.Page
 { string fpath = "";    string fname = "";
-    int pos;int a;
+    int pos;int srno;
     string ext;
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -129,18 +129,18 @@ public partial class Photo_Gall : System.Web.UI.Page
                    admin obj3 = new admin(Server.MapPath("../App_Data"));
                    string query3 = "select max(Sr_No) from gallery";
                    DataSet ds3 = obj3.getrecord(query3, "gallery");
-                   a = Convert.ToInt32(ds3.Tables[0].Rows[0].ItemArray[0].ToString());
-                   a++;
+                   srno = Convert.ToInt32(ds3.Tables[0].Rows[0].ItemArray[0].ToString());
+                   srno++;
                }
                catch
                {
-                   a = 1;
+                   srno = 1;
 
                }
                if (TextBox2.Text != "")
                {
                    admin obj4 = new admin(Server.MapPath("../App_Data"));
-                   string query4 = "insert into gallery values(" + a.ToString() + ",'" + TextBox2.Text.Replace("'", "''") + "','" + DropDownList1.SelectedItem.Value.Replace("'", "''") + "','" + TextBox7.Text.Replace("'", "''") + "')";
+                   string query4 = "insert into gallery values(" + srno.ToString() + ",'" + TextBox2.Text.Replace("'", "''") + "','" + DropDownList1.SelectedItem.Value.Replace("'", "''") + "','" + TextBox7.Text.Replace("'", "''") + "')";
                    obj4.savedata(query4);
                    MessageBox("Successfully Saved.");
                    TextBox2.Text = "";
